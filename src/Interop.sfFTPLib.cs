@@ -240,5 +240,79 @@ namespace sfFTPLib {
         [System.Runtime.InteropServices.DispIdAttribute(110)]
         void Initialize(KeyAlgo KeyAlgo);
     }
+
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable | System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible))]
+    [System.Runtime.InteropServices.GuidAttribute("F70B6F45-BC54-48E1-9FA4-CD8C884A7528")]
+    public interface FTPItem {
+
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        string Name {
+            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
+            get;
+        }
+
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        ItemType Type { get; }
+
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        long Size { get; }
+    }
+
+    public enum ParserFormat {
+        Unknown = 0,
+        Unix = 1,
+        DOS = 2,
+    }
+
+    public enum CaseSensitivity {
+        Unknown = 0,
+        Sensitive = 1,
+        Insensitive = 2,
+    }
+
+    /// <summary>
+    /// Each name is the FEAT keyword of its command.
+    /// </summary>
+    public enum ServerCapability {
+        MLST = 0,
+        SIZE = 1,
+        MDTM = 2,
+        REST = 3,
+        UTF8 = 4,
+        EPSV = 5,
+    }
+
+    public enum ServerCapabilityState {
+        Unknown = 0,
+        Supported = 1,
+        NotSupported = 2,
+    }
+
+    public enum HashAlgo {
+        MD5 = 0,
+        SHA1 = 1,
+        SHA256 = 2,
+        SHA512 = 3,
+    }
+
+    public enum StatusEventType {
+        Info = 0,
+        Command = 1,
+        Reply = 2,
+        Error = 3,
+    }
+
+    public enum KeyAlgo {
+        RSA = 0,
+        DSA = 1,
+        ECDSA = 2,
+    }
+
+    public enum ItemType {
+        File = 0,
+        Folder = 1,
+        Link = 2,
+    }
 }
 #pragma warning restore CS1591
