@@ -80,7 +80,7 @@ namespace sfFTPLib {
                 KeyAlgo.DSA => DSA.Create(),
                 _ => ECDsa.Create(),
             };
-            ReadOnlySpan<byte> input = MemoryMarshal.CreateReadOnlySpan(ref pbInput, (int)cbInput);
+            ReadOnlySpan<byte> input = ReadIn(ref pbInput, cbInput);
             if (isPrivate) {
                 imported.ImportPkcs8PrivateKey(input, out _);
             } else {
@@ -103,7 +103,7 @@ namespace sfFTPLib {
 
         public void Sign(HashAlgo HashAlgo, ref byte pbInput, uint cbInput, out byte pbSignature, ref uint pcbSignature, uint flags) {
             Unsafe.SkipInit(out pbSignature);
-            byte[] input = MemoryMarshal.CreateReadOnlySpan(ref pbInput, (int)cbInput).ToArray();
+            byte[] input = ReadIn(ref pbInput, cbInput).ToArray();
             var hash = new HashAlgorithmName(HashAlgo.ToString());
             byte[] signature = key switch {
                 RSA rsa => rsa.SignData(input, hash, Padding(flags)),
@@ -115,8 +115,8 @@ namespace sfFTPLib {
         }
 
         public void Verify(HashAlgo HashAlgo, ref byte pbSignature, uint cbSignature, ref byte pbInput, uint cbInput, uint flags) {
-            byte[] signature = MemoryMarshal.CreateReadOnlySpan(ref pbSignature, (int)cbSignature).ToArray();
-            byte[] input = MemoryMarshal.CreateReadOnlySpan(ref pbInput, (int)cbInput).ToArray();
+            byte[] signature = ReadIn(ref pbSignature, cbSignature).ToArray();
+            byte[] input = ReadIn(ref pbInput, cbInput).ToArray();
             var hash = new HashAlgorithmName(HashAlgo.ToString());
             bool valid = key switch {
                 RSA rsa => rsa.VerifyData(input, signature, hash, Padding(flags)),
@@ -133,7 +133,7 @@ namespace sfFTPLib {
             if (pszProperty != "Export Policy") {
                 throw new ArgumentException("Only the property \"Export Policy\" can be set.", nameof(pszProperty));
             }
-            exportPolicy = BinaryPrimitives.ReadUInt32LittleEndian(MemoryMarshal.CreateReadOnlySpan(ref pbInput, (int)cbInput));
+            exportPolicy = BinaryPrimitives.ReadUInt32LittleEndian(ReadIn(ref pbInput, cbInput));
         }
 
         private static bool IsPrivateBlob(string blobType) {
@@ -146,6 +146,11 @@ namespace sfFTPLib {
 
         private static RSASignaturePadding Padding(uint flags) {
             return (flags & PssPadding) != 0 ? RSASignaturePadding.Pss : RSASignaturePadding.Pkcs1;
+        }
+
+        // An input is count bytes from the caller's first byte on.
+        private static ReadOnlySpan<byte> ReadIn(ref byte first, uint count) {
+            return MemoryMarshal.CreateReadOnlySpan(ref first, (int)count);
         }
 
         // Writes data from the caller's first byte on; count is the capacity in and the length out.
