@@ -45,7 +45,7 @@ namespace sfFTPLib {
 
         public void Initialize(IntPtr certContext) {
             certificate = new X509Certificate2(certContext);
-            key = (AsymmetricAlgorithm)certificate.GetRSAPublicKey() ?? (AsymmetricAlgorithm)certificate.GetECDsaPublicKey() ?? certificate.GetDSAPublicKey();
+            key = certificate.GetRSAPublicKey() ?? (AsymmetricAlgorithm)certificate.GetECDsaPublicKey() ?? certificate.GetDSAPublicKey();
         }
 
         public ulong GetHandle() {
